@@ -1,0 +1,7 @@
+namespace Garrino.Efir.PartnerDataModel.Helpers
+{
+    public interface IPartition<T>
+    {
+        T GetPartitionFieldValue();
+    }
+}

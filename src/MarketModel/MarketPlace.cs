@@ -1,0 +1,9 @@
+namespace Garrino.Efir.MarketModel
+{
+    public enum MarketPlace
+    {
+        Micex,
+        Rts,
+        SP
+    }
+}

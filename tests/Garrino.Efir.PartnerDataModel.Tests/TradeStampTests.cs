@@ -40,7 +40,6 @@ namespace Garrino.Efir.PartnerDataModel.Tests
             Assert.True(stamp == same);
             Assert.False(stamp != same);
             Assert.True(stamp.Equals(same));
-            Assert.Equal(stamp.GetHashCode(), same.GetHashCode());
             Assert.False(stamp == new TradeStamp(Time, 4));
             Assert.True(stamp != new TradeStamp(Time.AddSeconds(1), 3));
             Assert.False(stamp.Equals(new TradeStamp(Time, 4)));

@@ -427,7 +427,7 @@ namespace Garrino.Efir.PartnerDataModel.DataContracts.Micex
         public decimal? Y2OChange { get; set; }
         [DataMember]
         [ProtoMember(88)]
-        [SnapshotDescr("Y2O_CHANGE_PCT", "ocp", "ROUND((t.Y2O_LAST-t.Y2O_PREV) / t.Y2O_PREV*100, 3)")]
+        [SnapshotDescr("Y2O_CHANGE_PCT", "ocp", "ROUND(100*EFIR.SAFE_DIVIDE(t.Y2O_LAST-t.Y2O_PREV, t.Y2O_PREV), 3)")]
         public decimal? Y2OChangePct { get; set; }
         [DataMember]
         [ProtoMember(89)]

@@ -411,7 +411,7 @@ namespace Garrino.Efir.PartnerDataModel.DataContracts.Micex
         [ProtoMember(81)]
         public decimal? Y2OChange { get; set; }
 
-        [SnapshotDescr("Y2O_CHANGE_PCT", "ocp", "ROUND((t.Y2O_LAST-t.Y2O_PREV) / t.Y2O_PREV*100, 3)")]
+        [SnapshotDescr("Y2O_CHANGE_PCT", "ocp", "ROUND(100*EFIR.SAFE_DIVIDE(t.Y2O_LAST-t.Y2O_PREV, t.Y2O_PREV), 3)")]
         [DataMember]
         [ProtoMember(82)]
         public decimal? Y2OChangePct { get; set; }

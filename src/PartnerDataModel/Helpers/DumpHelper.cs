@@ -11,22 +11,22 @@ namespace Garrino.Efir.PartnerDataModel.Helpers
             var ret = new StringBuilder();
             foreach (var prop in obj.GetType().GetProperties(BindingFlags.Public | BindingFlags.GetProperty | BindingFlags.Instance))
             {
-                var pavlue = prop.GetValue(obj, null);
-                if (pavlue == null)
+                var propValue = prop.GetValue(obj, null);
+                if (propValue == null)
                 {
                     continue;
                 }
                 var vType = prop.GetType();
                 if (vType.IsGenericType && vType.GetGenericTypeDefinition() == typeof (Nullable<>))
                 {
-                    if ((bool) vType.GetProperty("HasValue").GetValue(pavlue, null))
+                    if ((bool) vType.GetProperty("HasValue").GetValue(propValue, null))
                     {
                         if (ret.Length > 0)
                         {
                             ret.Append(", ");
                         }
                         ret.Append(prop.Name + "=");
-                        ret.Append(vType.GetProperty("Value").GetValue(pavlue, null).ToString());
+                        ret.Append(vType.GetProperty("Value").GetValue(propValue, null).ToString());
                     }
                 }
                 else
@@ -36,7 +36,7 @@ namespace Garrino.Efir.PartnerDataModel.Helpers
                         ret.Append(", ");
                     }
                     ret.Append(prop.Name + "=");
-                    ret.Append(pavlue.ToString());
+                    ret.Append(propValue.ToString());
                 }
             }
             ret.Insert(0, "<");
